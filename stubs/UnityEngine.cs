@@ -166,8 +166,8 @@ namespace UnityEngine
         {
             Input.tap = tap;
             List<MonoBehaviour> behaviours = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
-            foreach (MonoBehaviour b in behaviours.Where(b => !b.awoken).ToList()) { b.awoken = true; b.Call("Awake"); }
-            foreach (MonoBehaviour b in behaviours.Where(b => !b.begun).ToList()) { b.begun = true; b.Call("Start"); }
+            foreach (MonoBehaviour b in behaviours.Where(b => !b.awoken)) { b.awoken = true; b.Call("Awake"); }
+            foreach (MonoBehaviour b in behaviours.Where(b => !b.begun)) { b.begun = true; b.Call("Start"); }
             foreach (MonoBehaviour b in behaviours) b.Call("Update");
             foreach (MonoBehaviour b in behaviours)
             {

@@ -52,11 +52,14 @@ public class iTween : MonoBehaviour {
         {
             running = true;
             from = kind == "scale" ? transform.localScale : transform.position;
-            fromAlpha = gameObject.guiTexture != null ? gameObject.guiTexture.color.a : 0;
+            if (kind == "fade")
+            {
+                fromAlpha = gameObject.guiTexture.color.a;
+            }
         }
         done = t >= 1;
         float e = Ease(args["easetype"] as string, Math.Min(t, 1));
-        Vector3 now = new Vector3(from.x + (Get("x", from.x) - from.x) * e, from.y + (Get("y", from.y) - from.y) * e, from.z);
+        Vector3 now = new Vector3(Lerp(from.x, Get("x", from.x), e), Lerp(from.y, Get("y", from.y), e), from.z);
         if (kind == "move")
         {
             transform.position = now;
@@ -67,8 +70,13 @@ public class iTween : MonoBehaviour {
         }
         else
         {
-            gameObject.guiTexture.color.a = fromAlpha + (Get("alpha", fromAlpha) - fromAlpha) * e;
+            gameObject.guiTexture.color.a = Lerp(fromAlpha, Get("alpha", fromAlpha), e);
         }
+    }
+
+    static float Lerp(float from, float to, float e)
+    {
+        return from + (to - from) * e;
     }
 
     static float Ease(string easetype, float t)
