@@ -84,31 +84,31 @@ public class levelfail : MonoBehaviour {
         // Width ends as Screen.width * w / 1280 and height as Screen.width * h / 1280. For a
         // 256x128 inset on a 1920 wide screen that gives 384x192. Both sides scale by width only,
         // so the image keeps its aspect ratio.
-        title.pixelInset = new Rect(0f, 0f, (float)Screen.width / ydashval, (float)Screen.width / zval);
+        title.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
 
         boardGui = GameObject.Find("board").guiTexture;
         buttoncalculations(boardGui.gameObject.guiTexture.pixelInset.width, boardGui.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        boardGui.pixelInset = new Rect(0f, 0f, (float)Screen.width / ydashval, (float)Screen.width / zval);
+        boardGui.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
 
         home = GameObject.Find("home").guiTexture;
         buttoncalculations(home.gameObject.guiTexture.pixelInset.width, home.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        home.pixelInset = new Rect(0f, 0f, (float)Screen.width / ydashval, (float)Screen.width / zval);
+        home.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
 
         retry = GameObject.Find("replay").guiTexture;
         buttoncalculations(retry.gameObject.guiTexture.pixelInset.width, retry.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        retry.pixelInset = new Rect(0f, 0f, (float)Screen.width / ydashval, (float)Screen.width / zval);
+        retry.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
 
         mgames = GameObject.Find("mgames").guiTexture;
         buttoncalculations(mgames.gameObject.guiTexture.pixelInset.width, mgames.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        mgames.pixelInset = new Rect(0f, 0f, (float)Screen.width / ydashval, (float)Screen.width / zval);
+        mgames.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
 
        
 
         background = GameObject.Find("BG").guiTexture;
-        background.pixelInset = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
+        background.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
 
         brsh= GameObject.Find("completetext").guiTexture;
-        brsh.pixelInset = new Rect(0f, 0f, (float)Screen.width/1.75f, (float)Screen.height/ 2);
+        brsh.pixelInset = new Rect(0f, 0f, Screen.width/1.75f, (float)Screen.height/ 2);
 
         fb = GameObject.Find("facebook").guiTexture;
         // Screen.width/5 is integer division, so any fraction is dropped before the float

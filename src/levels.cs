@@ -21,34 +21,34 @@ public class levels : MonoBehaviour {
 
 	void OnGUI()
 	{
-		// Integer division runs before each cast. On a 1280x720 screen the columns fall at x 213,
+		// Integer division runs before each conversion. On a 1280x720 screen the columns fall at x 213,
 		// 426 and 640, and each button is 160x90.
-		Rect a=new Rect((float)(Screen.width/6),(float)(Screen.height/8),(float)(Screen.width/8),(float)(Screen.height/8) );
-		Rect b=new Rect((float)(Screen.width/3),(float)(Screen.height/8),(float)(Screen.width/8),(float)(Screen.height/8));	
+		Rect a=new Rect(Screen.width/6,Screen.height/8,Screen.width/8,Screen.height/8 );
+		Rect b=new Rect(Screen.width/3,Screen.height/8,Screen.width/8,Screen.height/8);	
 		
 		
-		Rect c=new Rect((float)(Screen.width/2),(float)(Screen.height/8),(float)(Screen.width/8),(float)(Screen.height/8));	
+		Rect c=new Rect(Screen.width/2,Screen.height/8,Screen.width/8,Screen.height/8);	
 		
 		
 		// Row y positions are height/8, /3.5, /2.25 and /1.6. At 720 high these are 90, about
 		// 205.7, 320 and 450.
-		Rect g=new Rect((float)(Screen.width/6),(float)Screen.height/3.5f,(float)(Screen.width/8),(float)(Screen.height/8) );
-		Rect h=new Rect((float)(Screen.width/3),(float)Screen.height/3.5f,(float)(Screen.width/8),(float)(Screen.height/8));	
+		Rect g=new Rect(Screen.width/6,Screen.height/3.5f,Screen.width/8,Screen.height/8 );
+		Rect h=new Rect(Screen.width/3,Screen.height/3.5f,Screen.width/8,Screen.height/8);	
 		
 		
-		Rect r=new Rect((float)(Screen.width/2),(float)Screen.height/3.5f,(float)(Screen.width/8),(float)(Screen.height/8));	
+		Rect r=new Rect(Screen.width/2,Screen.height/3.5f,Screen.width/8,Screen.height/8);	
 		
 		
-		Rect t=new Rect((float)(Screen.width/6),(float)Screen.height/2.25f,(float)(Screen.width/8),(float)(Screen.height/8) );
-		Rect x=new Rect((float)(Screen.width/3),(float)Screen.height/2.25f,(float)(Screen.width/8),(float)(Screen.height/8));	
+		Rect t=new Rect(Screen.width/6,Screen.height/2.25f,Screen.width/8,Screen.height/8 );
+		Rect x=new Rect(Screen.width/3,Screen.height/2.25f,Screen.width/8,Screen.height/8);	
 		
 		
-		Rect y=new Rect((float)(Screen.width/2),(float)Screen.height/2.25f,(float)(Screen.width/8),(float)(Screen.height/8));
+		Rect y=new Rect(Screen.width/2,Screen.height/2.25f,Screen.width/8,Screen.height/8);
 
 		
 
 		// The tenth button sits alone under the middle column.
-		Rect z=new Rect((float)(Screen.width/3),(float)Screen.height/1.6f,(float)(Screen.width/8),(float)(Screen.height/8));
+		Rect z=new Rect(Screen.width/3,Screen.height/1.6f,Screen.width/8,Screen.height/8);
 
 		// Level 1 always loads, with no progress check.
 		if(GUI.Button (a,"LEVEL 1"))
