@@ -44,10 +44,10 @@ public class levelfail : MonoBehaviour {
     private Vector3 _brshpos = new Vector3(0.2f, 0.2f, 1);
     private Vector3 _boardpos = new Vector3(0.16f, 0.225f, 1);
 
-    private float xval;
-    private float xdashval;
-    private float ydashval;
-    private float zval;
+    private float aspectRatio;
+    private float scaledWidth;
+    private float widthDivisor;
+    private float heightDivisor;
     private int reloadlevel;
     private bool showAdOnStart;
     private bool mgamesclicked;
@@ -84,23 +84,23 @@ public class levelfail : MonoBehaviour {
         // Width ends as Screen.width * w / 1280 and height as Screen.width * h / 1280. For a
         // 256x128 inset on a 1920 wide screen that gives 384x192. Both sides scale by width only,
         // so the image keeps its aspect ratio.
-        title.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
+        title.pixelInset = new Rect(0f, 0f, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         boardGui = GameObject.Find("board").guiTexture;
         buttoncalculations(boardGui.gameObject.guiTexture.pixelInset.width, boardGui.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        boardGui.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
+        boardGui.pixelInset = new Rect(0f, 0f, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         home = GameObject.Find("home").guiTexture;
         buttoncalculations(home.gameObject.guiTexture.pixelInset.width, home.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        home.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
+        home.pixelInset = new Rect(0f, 0f, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         retry = GameObject.Find("replay").guiTexture;
         buttoncalculations(retry.gameObject.guiTexture.pixelInset.width, retry.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        retry.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
+        retry.pixelInset = new Rect(0f, 0f, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         mgames = GameObject.Find("mgames").guiTexture;
         buttoncalculations(mgames.gameObject.guiTexture.pixelInset.width, mgames.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        mgames.pixelInset = new Rect(0f, 0f, Screen.width / ydashval, Screen.width / zval);
+        mgames.pixelInset = new Rect(0f, 0f, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
        
 
@@ -188,29 +188,29 @@ public class levelfail : MonoBehaviour {
     {
      
     }
-    void xfun(float buttonwidth, float buttonheight)
+    void calculateAspectRatio(float buttonwidth, float buttonheight)
     {
-        xval = buttonwidth / buttonheight;	//Calculating aspect ratio of long button and simple button 
+        aspectRatio = buttonwidth / buttonheight;	//Calculating aspect ratio of long button and simple button 
         
     }
     /// <summary>
     /// pageres is the reference width, 1280, and minscreen is 480. minscreen cancels out later, so
     /// only pageres affects the final size.
     /// </summary>
-    void xdashfun(float buttonwidth, float pageres, float minscreen)
+    void calculateScaledWidth(float buttonwidth, float pageres, float minscreen)
     {
-        xdashval = (buttonwidth * minscreen) / pageres;	//Calculating Width of long button specific to device screen area
+        scaledWidth = (buttonwidth * minscreen) / pageres;	//Calculating Width of long button specific to device screen area
         
     }
-    void ydashfun(float minscreen, float xdashval)
+    void calculateWidthDivisor(float minscreen, float scaledWidth)
     {
-        ydashval = (minscreen) / xdashval;	//Calculating analogous to aspect ratio , specific to device screen resolution
+        widthDivisor = (minscreen) / scaledWidth;	//Calculating analogous to aspect ratio , specific to device screen resolution
 
     }
-    void zfun()
+    void calculateHeightDivisor()
     {
         // This comes to 1280 / buttonheight, which is used as the divisor for height.
-        zval = xval * ydashval;	//Zval variable for calculating other button width keeping the aspect ration constant 
+        heightDivisor = aspectRatio * widthDivisor;	//Divisor for calculating other button height keeping the aspect ratio constant 
         
     }
     /// <summary>
@@ -220,10 +220,10 @@ public class levelfail : MonoBehaviour {
     {
         //width, height, y pixel resoulution of image , reduced resolution of the devicescreen
 
-        xfun(buttonwidth, buttonheight);
-        xdashfun(buttonwidth, pageres, minscreen);
-        ydashfun(minscreen, xdashval);
-        zfun();
+        calculateAspectRatio(buttonwidth, buttonheight);
+        calculateScaledWidth(buttonwidth, pageres, minscreen);
+        calculateWidthDivisor(minscreen, scaledWidth);
+        calculateHeightDivisor();
     }
     #endregion
 
